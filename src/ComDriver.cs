@@ -45,9 +45,6 @@ namespace service_tool
         serial_port.Handshake = Handshake.None;
         serial_port.Parity = Parity.None;
         serial_port.StopBits = StopBits.One;
-        // Because the threshold can never be reached, DataReceived never fires, and replies are
-        // polled in ComSendReceive instead.
-        serial_port.ReceivedBytesThreshold = int.MaxValue;
         serial_port.ReadTimeout = 800;
         serial_port.WriteTimeout = 20;
         serial_port.WriteBufferSize = 8;
@@ -246,6 +243,9 @@ namespace service_tool
     public ComData SendCommand(ComData data)
     {
       data.RcvData = ComSendReceiveWithRetry(data.SendData);
+      CommDataOperator.SetComData(new ComDataPare() {
+        Tx = new ComData(data.SendData[0], data.SendData[1], data.SendData[2], data.SendData[3]),
+        Rx = new ComData(data.RcvData[0], data.RcvData[1], data.RcvData[2], data.RcvData[3]) });
       return data;
     }
 

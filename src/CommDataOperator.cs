@@ -352,6 +352,7 @@ namespace service_tool
             string[] text = all_text.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
             sr.Close();
+            Memo = "";
 
             long max_num = text.Length;
             bool is_cancel = false;
@@ -413,8 +414,7 @@ namespace service_tool
                     }
                     else if (is_memo == true)
                     {
-                        // The memo is appended to what is already there and is not cleared first,
-                        // so loading twice repeats the memo text.
+                        // The memo of an earlier load is replaced, not repeated.
                         Memo = Memo + line.Trim() + Environment.NewLine;
                     }
 
@@ -467,6 +467,8 @@ namespace service_tool
         public static void SaveToFile(string path, string app_ver, string mes, string memo)
         {
             StreamWriter sw = new StreamWriter(path, false, Encoding.GetEncoding("utf-8"));
+            // LoadFromFile splits on CRLF, so the file is written with CRLF on every platform.
+            sw.NewLine = "\r\n";
 
             int history_count = GetHistoryCount();
             int param_count = GetParamCount();

@@ -47,7 +47,7 @@ namespace service_tool
         /// type has no such method are skipped, and an arg of null means the method is called with
         /// no arguments.
         /// </summary>
-        static public void Do(string method, object arg)
+        static public void Do(string method, object arg = null)
         {
             foreach (GraphView graph_view in graph_views)
             {

@@ -133,9 +133,8 @@ namespace service_tool
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Windows file names cannot contain colons, so the time part uses semicolons. A save
-            // at 14:05:09 gives a name such as "HIST_2024-01-02 02;05;09.hst", because "hh" is the
-            // 12-hour clock.
-            saveFileDialog_hist.FileName = "HIST_" + DateTime.Now.ToString("yyyy-MM-dd hh;mm;ss") + ".hst";
+            // at 14:05:09 gives a name such as "HIST_2024-01-02 14;05;09.hst" (24-hour clock).
+            saveFileDialog_hist.FileName = "HIST_" + DateTime.Now.ToString("yyyy-MM-dd HH;mm;ss") + ".hst";
             if (saveFileDialog_hist.ShowDialog() == DialogResult.OK)
             {
                 string unknown = "";
