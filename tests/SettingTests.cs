@@ -1,0 +1,104 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Xunit;
+
+namespace service_tool.Tests
+{
+    public class SettingTests
+    {
+        /// <summary>
+        /// The start job: MainForm loads the shipped settings as the program does at start.
+        /// </summary>
+        [Fact]
+        public void MainFormLoadsTheShippedSettings()
+        {
+            GraphViewList.Clear();
+            using (MainForm form = new MainForm())
+            {
+                typeof(MainForm).GetMethod("MainForm_Load", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { form, EventArgs.Empty });
+                SystemSetting setting = form.system_setting;
+
+                Assert.Equal(10, CommDataOperator.CommunicationParamList.Count);
+                Assert.Equal("High Pressure", CommDataOperator.CommunicationParamList[2].display_param.Caption);
+                Assert.Equal(0x12, CommDataOperator.CommunicationParamList[2].TableNumber);
+                Assert.Equal("M1.00", setting.ModelFileVersion);
+                Assert.Equal("C1.00", setting.CodeFileVersion);
+                Assert.Equal("P1", setting.ErrorCodeSettingParam.InternalPcsCode[0x21].PublicCode);
+                Assert.Equal(10, setting.ErrorCodeSettingParam.EepAdress.Count);
+                Assert.Equal(1, setting.SettingParam.SampleingInterval);
+                Assert.Empty(CommDataOperator.CommunicatableParamList_S);
+                Assert.Equal(4, GraphViewList.CountOf());
+
+                setting.CreateTargetModel("SVC-DEMO-B2");
+                Assert.False(setting.IsDefault);
+                Assert.Equal(7, setting.CommunicationModel.Count);
+                Assert.Equal(new[] { "Outdoor Air Temp", "High Pressure", "Compressor Frequency", "Room Temp", "Operation Mode", "Error Code" },
+                    setting.CommunicationModelVisibleOnly.ConvertAll(s => s.display_param.Caption));
+            }
+        }
+
+        [Fact]
+        public void AnUnknownModelTakesTheWholeTable()
+        {
+            SystemSetting setting = new SystemSetting();
+            setting.LoadComParamSettingFile("setting.xml");
+            setting.LoadCommModelSettingFile("setting.fgs");
+
+            setting.CreateTargetModel("NO-SUCH-MODEL");
+
+            Assert.True(setting.IsDefault);
+            Assert.Equal(10, setting.CommunicationModel.Count);
+            Assert.Equal(8, setting.CommunicationModelVisibleOnly.Count);
+            Assert.Equal("Error Code", setting.CommunicationModelVisibleOnly[7].display_param.Caption);
+        }
+
+        [Fact]
+        public void ACryptFileWithAWrongChecksumOrAMissingFileIsRefused()
+        {
+            byte[] body = System.Text.Encoding.UTF8.GetBytes("MODEL,X,0\n");
+            byte[] file = new byte[5 + body.Length + 1];
+            System.Text.Encoding.UTF8.GetBytes("M9.99").CopyTo(file, 0);
+            body.CopyTo(file, 5);
+            int sum = 0;
+            foreach (byte b in body)
+            {
+                sum += b;
+            }
+            file[file.Length - 1] = (byte)(sum + 1);
+            File.WriteAllBytes(File_IO.ExecuteFilePath() + "bad.fgs", file);
+            SystemSetting setting = new SystemSetting();
+
+            Assert.ThrowsAny<Exception>(() => setting.LoadCommModelSettingFile("bad.fgs"));
+            Assert.ThrowsAny<Exception>(() => setting.LoadErrorSettingFile("bad.fgs"));
+            Assert.ThrowsAny<Exception>(() => setting.LoadComParamSettingFile("missing.xml"));
+            Assert.ThrowsAny<Exception>(() => setting.LoadAppSettingFile("missing.cfg"));
+
+            file[file.Length - 1] = (byte)sum;
+            File.WriteAllBytes(File_IO.ExecuteFilePath() + "bad.fgs", file);
+            setting.LoadCommModelSettingFile("bad.fgs");
+            Assert.Equal("M9.99", setting.ModelFileVersion);
+        }
+
+        [Fact]
+        public void AppSettingsSurviveASaveAndLoad()
+        {
+            SystemSetting setting = new SystemSetting();
+            setting.SettingParam.ComPortName = "/dev/ttyUSB7";
+            setting.SettingParam.SampleingInterval = 5;
+            setting.SettingParam.IsPressureUnit = false;
+            setting.SettingParam.LicenceKey = "not-a-key-123";
+            setting.SaveAppSettingFile("test_setup.cfg");
+
+            SystemSetting loaded = new SystemSetting();
+            loaded.LoadAppSettingFile("test_setup.cfg");
+
+            Assert.Equal("/dev/ttyUSB7", loaded.SettingParam.ComPortName);
+            Assert.Equal(5, loaded.SettingParam.SampleingInterval);
+            Assert.False(loaded.SettingParam.IsPressureUnit);
+            Assert.True(loaded.SettingParam.IsTemperatureUnit);
+            Assert.Equal("not-a-key-123", loaded.SettingParam.LicenceKey);
+        }
+    }
+}
