@@ -13,7 +13,10 @@ namespace service_tool
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new MainForm());
+            MainForm form = new MainForm();
+            // Mono keeps the message loop running when the form is closed in its Load event.
+            form.FormClosed += (sender, e) => Application.ExitThread();
+            Application.Run(form);
         }
     }
 }
