@@ -47,8 +47,8 @@ namespace service_tool
                 case ERR_CODE_STATE.DetectWait:
                     if (ErrorCodeSettingParam.InternalPcsCode.TryGetValue(code, out incode) == true)
                     {
-                        dataGridView1.Rows.Add();
-                        row = dataGridView1.Rows.GetLastRow(DataGridViewElementStates.None);
+                        // Rows.Add gives the new row's index; Mono's GetLastRow(None) finds no row.
+                        row = dataGridView1.Rows.Add();
                         // This is the index of the newest sample, e.g. 120 samples give 119. If
                         // time_history is empty, the index is -1 and the lookup below throws.
                         int len = CommDataOperator.CommunicatableParamList_S[0].display_param.time_history.Count - 1;
@@ -80,7 +80,7 @@ namespace service_tool
                     // DetectWait.
                     if (old_code != code)
                     {
-                        row = dataGridView1.Rows.GetLastRow(DataGridViewElementStates.None);
+                        row = dataGridView1.Rows.Count - 1;
                         dataGridView1.Rows[row].Cells[2].Value = CommDataOperator.CommunicatableParamList_S[0].display_param.time_history[len2].ToString();
                         err_state = ERR_CODE_STATE.DetectWait;
                     }

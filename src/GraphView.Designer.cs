@@ -44,18 +44,20 @@ namespace service_tool
             // button_zoom_in
             // 
             this.button_zoom_in.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.button_zoom_in.BackColor = System.Drawing.SystemColors.Control;
             this.button_zoom_in.Location = new System.Drawing.Point(803, 0);
             this.button_zoom_in.Name = "button_zoom_in";
-            this.button_zoom_in.Size = new System.Drawing.Size(40, 22);
+            this.button_zoom_in.Size = new System.Drawing.Size(40, 23);
             this.button_zoom_in.Text = "T+";
             this.button_zoom_in.Click += new System.EventHandler(this.button_zoom_in_Click);
             // 
             // button_zoom_out
             // 
             this.button_zoom_out.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.button_zoom_out.BackColor = System.Drawing.SystemColors.Control;
             this.button_zoom_out.Location = new System.Drawing.Point(845, 0);
             this.button_zoom_out.Name = "button_zoom_out";
-            this.button_zoom_out.Size = new System.Drawing.Size(40, 22);
+            this.button_zoom_out.Size = new System.Drawing.Size(40, 23);
             this.button_zoom_out.Text = "T-";
             this.button_zoom_out.Click += new System.EventHandler(this.button_zoom_out_Click);
             // 
@@ -63,9 +65,10 @@ namespace service_tool
             // 
             this.button_amp_up.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.button_amp_up.Enabled = false;
+            this.button_amp_up.BackColor = System.Drawing.SystemColors.Control;
             this.button_amp_up.Location = new System.Drawing.Point(897, 0);
             this.button_amp_up.Name = "button_amp_up";
-            this.button_amp_up.Size = new System.Drawing.Size(40, 22);
+            this.button_amp_up.Size = new System.Drawing.Size(40, 23);
             this.button_amp_up.Text = "A+";
             this.button_amp_up.Click += new System.EventHandler(this.button_amp_up_Click);
             // 
@@ -73,9 +76,10 @@ namespace service_tool
             // 
             this.button_amp_down.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.button_amp_down.Enabled = false;
+            this.button_amp_down.BackColor = System.Drawing.SystemColors.Control;
             this.button_amp_down.Location = new System.Drawing.Point(939, 0);
             this.button_amp_down.Name = "button_amp_down";
-            this.button_amp_down.Size = new System.Drawing.Size(40, 22);
+            this.button_amp_down.Size = new System.Drawing.Size(40, 23);
             this.button_amp_down.Text = "A-";
             this.button_amp_down.Click += new System.EventHandler(this.button_amp_down_Click);
             // 

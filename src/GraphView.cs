@@ -357,7 +357,7 @@ namespace service_tool
                     for (int y = 0; y < line_height; y += 20)
                     {
                         float value = (line_height / 2 - y - view_scale.shift) / view_scale.scale;
-                        g.DrawString(value.ToString("0.#"), font, Brushes.Black, 0, plot.Y + y);
+                        g.DrawString(value.ToString("0.#"), font, Brushes.Black, 0, plot.Y + Math.Max(0, y - 6));
                     }
                 }
             }
