@@ -233,7 +233,7 @@ namespace service_tool
                 if (IsMultiLine)
                 {
                     legend.Draw();
-                    label_title.Text = "All parameters";
+                    Title = "All parameters";
                 }
                 else
                 {
