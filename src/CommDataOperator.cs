@@ -454,6 +454,7 @@ namespace service_tool
             if (temp_list.Count != 0)
             {
                 CommunicatableParamList_S = temp_list;
+                Update();
             }
         }
 

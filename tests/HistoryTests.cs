@@ -18,7 +18,8 @@ namespace service_tool.Tests
 
         /// <summary>
         /// The save and load job: a recording saved as MainForm does loads back into the same
-        /// parameters, values, times and memo, and the History table lists every sample.
+        /// parameters, values, times and memo, and the History table lists every sample in the units
+        /// chosen before the load.
         /// </summary>
         [Fact]
         public void ARecordingSavedHereLoadsBack()
@@ -28,6 +29,7 @@ namespace service_tool.Tests
             CommDataOperator.SaveToFile(path, "1.0.0.0", "", "first line" + Environment.NewLine + "second line");
 
             CommDataOperator.CommunicatableParamList_S = new List<DisplayDataSet>();
+            CommDataOperator.SettingParam = new SystemSettingParam() { IsPressureUnit = false };
             foreach (DisplayDataSet set in recorded)
             {
                 set.display_param.Clear();
@@ -49,7 +51,7 @@ namespace service_tool.Tests
             records.AllDataSet();
             DataGridView table = records.Controls.OfType<DataGridView>().First();
             Assert.Equal(CommDataOperator.GetHistoryCount(), table.Rows.Count);
-            Assert.Equal("101.0 kPa", table.Rows[1].Cells[3].Value);
+            Assert.Equal("14.6 psi", table.Rows[1].Cells[3].Value);
             File.Delete(path);
         }
 
