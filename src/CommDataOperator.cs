@@ -425,8 +425,12 @@ namespace service_tool
                         if (is_cancel == true)
                         {
                             // Cancelling returns before temp_list replaces the active list, so the
-                            // previous parameters stay in place, though their histories may
-                            // already contain loaded samples.
+                            // previous parameters stay in place. Loaded samples are cleared from
+                            // the shared parameters, so all histories stay the same length.
+                            foreach (DisplayDataSet set in temp_list)
+                            {
+                                set.display_param.Clear();
+                            }
                             return;
                         }
                     }
@@ -651,9 +655,8 @@ namespace service_tool
             comm_data.AddRange(comm_data_buffer);
             comm_data_buffer.Clear();
 
-            // Only one entry is removed per call, so after a large buffer flush the list can stay
-            // above 1000 for a while.
-            if (comm_data.Count > 1000)
+            // The oldest entries are removed until the list is back to 1000.
+            while (comm_data.Count > 1000)
             {
                 comm_data.RemoveAt(0);
             }

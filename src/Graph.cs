@@ -450,14 +450,17 @@ namespace service_tool
                             // markers are drawn even when the line itself is not.
                             if (param.display_param.Visible || !IsMultiLine)  // 表示フラグがonかマルチ表示でないなら
                             {
-                                line_g.DrawLines(Legend.GetPen(color_index), point.ToArray());
+                                using (Pen pen = Legend.GetPen(color_index))
+                                {
+                                    line_g.DrawLines(pen, point.ToArray());
+                                }
                             }
                         }
                         color_index++;
                     }
+                    system_font.Dispose();
                 }
 
-                line_g.Dispose();
                 if (this.background_bitmap != null)
                 {
                     this.background_bitmap.Dispose();
@@ -468,9 +471,12 @@ namespace service_tool
                 Graphics backgroub_g = Graphics.FromImage(this.background_bitmap);   // ライン描画用グラフィック領域作成
                 backgroub_g.DrawImage(line_bitmap, 0, 0);
                 backgroub_g.DrawImage(time_bitmap, 0, line_bitmap.Height);
-                line_bitmap.Dispose();
-                time_bitmap.Dispose();
+                backgroub_g.Dispose();
             }
+            line_g.Dispose();
+            time_g.Dispose();
+            line_bitmap.Dispose();
+            time_bitmap.Dispose();
         }
     }
 }

@@ -60,6 +60,7 @@ namespace service_tool
                 tempShiftGridposition_y += size.grid_scale_h;
             }
 
+            white_pen.Dispose();
             graph_g.Dispose();
         }
     }

@@ -427,7 +427,10 @@ namespace service_tool
                     graph.FillRectangle(System.Drawing.Brushes.LightGray, 10 + (column_width * column), (row * 16) + 6, 21, 10);
 
                     // 色の部分を描く　1:少し太い線
-                    graph.DrawLine(GetPen(color_index), 10 + (column_width * column), (row * 16) + 10, 30 + (column_width * column), (row * 16) + 10);
+                    using (Pen pen = GetPen(color_index))
+                    {
+                        graph.DrawLine(pen, 10 + (column_width * column), (row * 16) + 10, 30 + (column_width * column), (row * 16) + 10);
+                    }
 
                     // パラメータ名
                     Brush color;
@@ -465,6 +468,7 @@ namespace service_tool
             }
 
             off_entire.Dispose();
+            sf.Dispose();
             font.Dispose();
             graph.Dispose();
         }

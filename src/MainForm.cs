@@ -253,8 +253,10 @@ namespace service_tool
         {
             try
             {
-                system_setting.LoadErrorSettingFile("esetting.fgs");
+                // setup.cfg is read first, so a later failure does not leave FormClosing to
+                // write the defaults over it.
                 system_setting.LoadAppSettingFile("setup.cfg");
+                system_setting.LoadErrorSettingFile("esetting.fgs");
                 system_setting.LoadComParamSettingFile("setting.xml");
                 system_setting.LoadCommModelSettingFile("setting.fgs");
                 CommDataOperator.SettingParam = system_setting.SettingParam;
@@ -269,7 +271,7 @@ namespace service_tool
             {
                 MessageBox.Show("Cannot find setting file", "Caution", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 // Any load failure closes the form. FormClosing still runs, so setup.cfg is
-                // written with whatever was loaded before the failure.
+                // written back with the values read from it.
                 Close();
             }
         }
@@ -494,6 +496,8 @@ namespace service_tool
                 textBox_comm_error.Visible = false;
                 toolStripButton_start.Enabled = false;
                 toolStripButton_stop.Enabled = true;
+                // Set before RunWorkerAsync, so the worker loop sees it on its first check.
+                is_now_com = START;
                 // 通信スレッドスタート
                 backgroundWorker_com_control.RunWorkerAsync();
 
@@ -509,8 +513,6 @@ namespace service_tool
                 // switches to the sampling interval.
                 timer_update.Interval = 1000;
                 timer_update.Start();
-                // Set after RunWorkerAsync. The worker loop only keeps running once this is true.
-                is_now_com = START;
             }
             else
             {

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -81,6 +83,49 @@ namespace service_tool.Tests
                 outer.UpdateDisplay();
                 Assert.Equal("377.0 psi", outer_rows.Rows[2].Cells[1].Value);
                 Assert.Equal("74.3 °F", outer_rows.Rows[0].Cells[1].Value);
+            }
+        }
+
+        /// <summary>
+        /// Communication started from the main form keeps polling while the UI thread is still
+        /// busy after starting the worker (here, a log line that takes until the port is open).
+        /// </summary>
+        [Fact]
+        public void CommunicationStartedFromTheMainFormKeepsRunning()
+        {
+            using (StandInUnit unit = new StandInUnit(Values))
+            using (MainForm form = new MainForm())
+            {
+                GraphViewList.Clear();
+                typeof(MainForm).GetMethod("MainForm_Load", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { form, EventArgs.Empty });
+                form.system_setting.SettingParam.ComPortName = unit.Port;
+                TextBox log = (TextBox)form.Controls.Find("textBox_Log", true).Single();
+                log.TextChanged += (sender, e) =>
+                {
+                    if (log.Text.EndsWith("Start communication\r\n"))
+                    {
+                        Thread.Sleep(3000);
+                    }
+                };
+                MethodInfo control = typeof(MainForm).GetMethod("CommunicationControl", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                control.Invoke(form, new object[] { true });
+
+                // The worker still polls: a value changed on the unit is read.
+                File.WriteAllText(unit.ValuesFile, Values.Replace("0x12 2450", "0x12 2600"));
+                for (int i = 0; i < 20; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+                Assert.Equal("2600", Value(form.system_setting.CommunicationModel, "High Pressure"));
+                control.Invoke(form, new object[] { false });
+                for (int i = 0; i < 20; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                }
             }
         }
 

@@ -73,16 +73,20 @@ namespace service_tool.Tests
             Assert.Same(current, CommDataOperator.CommunicatableParamList_S);
             Assert.Equal("note" + Environment.NewLine, CommDataOperator.Memo);
 
+            HistoryRecords records = new HistoryRecords();
+            records.Progress = (long size, long now, ref bool is_cancel) => is_cancel = true;
+            records.AllDataSet();
+            Assert.Single(records.Controls.OfType<DataGridView>().First().Rows.Cast<DataGridViewRow>());
+
+            // As in the program, the current list is cleared before the load. The cancelled load
+            // leaves no loaded sample in its parameters, so all histories stay the same length.
+            CommDataOperator.Clear();
             long reported = 0;
             CommDataOperator.Progress = (long size, long now, ref bool is_cancel) => { reported = now; is_cancel = now >= 2; };
             CommDataOperator.LoadFromFile(TempFile("[HEADER]\r\n[MEMO]\r\n[RECORDS]\r\n[INDEX],0,\r\n[DATA],\"12/14/2026 14:05:00\",\"1\",\r\n[DATA],\"12/14/2026 14:05:01\",\"2\",\r\n[DATA],\"12/14/2026 14:05:02\",\"3\",\r\n"));
             Assert.Equal(2, reported);
             Assert.Same(current, CommDataOperator.CommunicatableParamList_S);
-
-            HistoryRecords records = new HistoryRecords();
-            records.Progress = (long size, long now, ref bool is_cancel) => is_cancel = true;
-            records.AllDataSet();
-            Assert.Single(records.Controls.OfType<DataGridView>().First().Rows.Cast<DataGridViewRow>());
+            Assert.All(current, set => Assert.Empty(set.display_param.number_history));
             CommDataOperator.Progress = null;
         }
     }

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace service_tool.Tests
@@ -36,6 +38,42 @@ namespace service_tool.Tests
                 Assert.Equal(7, setting.CommunicationModel.Count);
                 Assert.Equal(new[] { "Outdoor Air Temp", "High Pressure", "Compressor Frequency", "Room Temp", "Operation Mode", "Error Code" },
                     setting.CommunicationModelVisibleOnly.ConvertAll(s => s.display_param.Caption));
+            }
+        }
+
+        /// <summary>
+        /// A start that fails on a missing esetting.fgs closes the form; the close writes back the
+        /// user's setup.cfg, not the defaults.
+        /// </summary>
+        [Fact]
+        public void AFailedStartKeepsTheUsersSetupFile()
+        {
+            string dir = File_IO.ExecuteFilePath();
+            string shipped = File.ReadAllText(dir + "setup.cfg");
+            SystemSetting user = new SystemSetting();
+            user.SettingParam.SampleingInterval = 5;
+            user.SaveAppSettingFile("setup.cfg");
+            File.Move(dir + "esetting.fgs", dir + "esetting.away");
+            try
+            {
+                GraphViewList.Clear();
+                MainForm form = new MainForm();
+                // Closes the "Cannot find setting file" box.
+                Timer timer = new Timer() { Interval = 200 };
+                timer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f != form).ToList().ForEach(f => f.Close());
+                timer.Start();
+                form.Show();
+                timer.Dispose();
+                form.Dispose();
+
+                SystemSetting loaded = new SystemSetting();
+                loaded.LoadAppSettingFile("setup.cfg");
+                Assert.Equal(5, loaded.SettingParam.SampleingInterval);
+            }
+            finally
+            {
+                File.Move(dir + "esetting.away", dir + "esetting.fgs");
+                File.WriteAllText(dir + "setup.cfg", shipped);
             }
         }
 

@@ -44,12 +44,14 @@ namespace service_tool.Tests
                 Assert.Equal("1 16 0 238 ", CommDataOperator.comm_data[0].Rx.ToByteArrayString());
                 Assert.Equal("63 16 0 176 ", CommDataOperator.comm_data[1].Tx.ToByteArrayString());
                 Assert.Equal("1 86 83 85 ", CommDataOperator.comm_data[1].Rx.ToByteArrayString());
-                DebugWindow window = new DebugWindow();
-                window.UpdateList();
-                ListBox list = (ListBox)window.Controls.Find("listBox_frames", true).Single();
-                Assert.Equal(CommDataOperator.comm_data.Count, list.Items.Count);
-                Assert.Equal("Tx: 51 0 63 141   Rx: 1 16 0 238 ", list.Items[0]);
-                Assert.False(CommDataOperator.is_flag);
+                using (DebugWindow window = new DebugWindow())
+                {
+                    window.UpdateList();
+                    ListBox list = (ListBox)window.Controls.Find("listBox_frames", true).Single();
+                    Assert.Equal(CommDataOperator.comm_data.Count, list.Items.Count);
+                    Assert.Equal("Tx: 51 0 63 141   Rx: 1 16 0 238 ", list.Items[0]);
+                    Assert.False(CommDataOperator.is_flag);
+                }
             }
         }
 
