@@ -271,7 +271,8 @@ namespace service_tool
             {
                 MessageBox.Show("Cannot find setting file", "Caution", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 // Any load failure closes the form. FormClosing still runs, so setup.cfg is
-                // written back with the values read from it.
+                // written back with the values read from it, or with the defaults when it could
+                // not be read.
                 Close();
             }
         }
