@@ -32,11 +32,11 @@ namespace service_tool
             this.loadRecordFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.setupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.communicationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.startToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.stopToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.setupToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.setupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.multiLineToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -49,19 +49,19 @@ namespace service_tool
             this.versionInfoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.imageList_icon = new System.Windows.Forms.ImageList(this.components);
             this.tabControl1 = new System.Windows.Forms.TabControl();
-            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.tabPage_condition = new System.Windows.Forms.TabPage();
             this.label2 = new System.Windows.Forms.Label();
             this.troubleHistory1 = new service_tool.TroubleHistory();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.paramDisplay_inner = new service_tool.ParamDisplay();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.paramDisplay_outer = new service_tool.ParamDisplay();
-            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.tabPage_graph = new System.Windows.Forms.TabPage();
             this.graphView4 = new service_tool.GraphView();
             this.graphView3 = new service_tool.GraphView();
             this.graphView2 = new service_tool.GraphView();
             this.graphView1 = new service_tool.GraphView();
-            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.tabPage_history = new System.Windows.Forms.TabPage();
             this.button_load_history = new System.Windows.Forms.Button();
             this.button_marklist = new System.Windows.Forms.Button();
             this.button_save_history = new System.Windows.Forms.Button();
@@ -78,22 +78,22 @@ namespace service_tool
             this.toolStripButton_start = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton_stop = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton_multiline = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton_autoscroll = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton_sync_graph = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton_autoscale = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton_to_head = new System.Windows.Forms.ToolStripButton();
             this.saveFileDialog_hist = new System.Windows.Forms.SaveFileDialog();
             this.openFileDialog_load_file = new System.Windows.Forms.OpenFileDialog();
             this.textBox_comm_error = new System.Windows.Forms.TextBox();
             this.menuStrip1.SuspendLayout();
             this.tabControl1.SuspendLayout();
-            this.tabPage1.SuspendLayout();
+            this.tabPage_condition.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.groupBox1.SuspendLayout();
-            this.tabPage2.SuspendLayout();
-            this.tabPage7.SuspendLayout();
+            this.tabPage_graph.SuspendLayout();
+            this.tabPage_history.SuspendLayout();
             this.tabPage_other.SuspendLayout();
             this.groupBox4.SuspendLayout();
             this.groupBox3.SuspendLayout();
@@ -105,7 +105,7 @@ namespace service_tool
             this.menuStrip1.Font = new System.Drawing.Font("Tahoma", 9F);
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
-            this.setupToolStripMenuItem,
+            this.communicationToolStripMenuItem,
             this.graphToolStripMenuItem,
             this.viewToolStripMenuItem,
             this.versionToolStripMenuItem});
@@ -152,16 +152,16 @@ namespace service_tool
             this.exitToolStripMenuItem.Text = "E&xit";
             this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
-            // setupToolStripMenuItem
+            // communicationToolStripMenuItem
             // 
-            this.setupToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.communicationToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.startToolStripMenuItem,
             this.stopToolStripMenuItem,
             this.toolStripSeparator1,
-            this.setupToolStripMenuItem1});
-            this.setupToolStripMenuItem.Name = "setupToolStripMenuItem";
-            this.setupToolStripMenuItem.Size = new System.Drawing.Size(102, 20);
-            this.setupToolStripMenuItem.Text = "&Communication";
+            this.setupToolStripMenuItem});
+            this.communicationToolStripMenuItem.Name = "communicationToolStripMenuItem";
+            this.communicationToolStripMenuItem.Size = new System.Drawing.Size(102, 20);
+            this.communicationToolStripMenuItem.Text = "&Communication";
             // 
             // startToolStripMenuItem
             // 
@@ -184,12 +184,12 @@ namespace service_tool
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(118, 6);
             // 
-            // setupToolStripMenuItem1
+            // setupToolStripMenuItem
             // 
-            this.setupToolStripMenuItem1.Name = "setupToolStripMenuItem1";
-            this.setupToolStripMenuItem1.Size = new System.Drawing.Size(121, 22);
-            this.setupToolStripMenuItem1.Text = "Setu&p";
-            this.setupToolStripMenuItem1.Click += new System.EventHandler(this.setupToolStripMenuItem1_Click);
+            this.setupToolStripMenuItem.Name = "setupToolStripMenuItem";
+            this.setupToolStripMenuItem.Size = new System.Drawing.Size(121, 22);
+            this.setupToolStripMenuItem.Text = "Setu&p";
+            this.setupToolStripMenuItem.Click += new System.EventHandler(this.setupToolStripMenuItem_Click);
             // 
             // graphToolStripMenuItem
             // 
@@ -291,9 +291,9 @@ namespace service_tool
             // 
             // tabControl1
             // 
-            this.tabControl1.Controls.Add(this.tabPage1);
-            this.tabControl1.Controls.Add(this.tabPage2);
-            this.tabControl1.Controls.Add(this.tabPage7);
+            this.tabControl1.Controls.Add(this.tabPage_condition);
+            this.tabControl1.Controls.Add(this.tabPage_graph);
+            this.tabControl1.Controls.Add(this.tabPage_history);
             this.tabControl1.Controls.Add(this.tabPage_other);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.tabControl1.ImageList = this.imageList_icon;
@@ -304,20 +304,20 @@ namespace service_tool
             this.tabControl1.Size = new System.Drawing.Size(1007, 599);
             this.tabControl1.TabIndex = 3;
             // 
-            // tabPage1
+            // tabPage_condition
             // 
-            this.tabPage1.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.tabPage1.Controls.Add(this.label2);
-            this.tabPage1.Controls.Add(this.troubleHistory1);
-            this.tabPage1.Controls.Add(this.groupBox2);
-            this.tabPage1.Controls.Add(this.groupBox1);
-            this.tabPage1.ImageIndex = 0;
-            this.tabPage1.Location = new System.Drawing.Point(4, 23);
-            this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(999, 572);
-            this.tabPage1.TabIndex = 0;
-            this.tabPage1.Text = "Condition";
+            this.tabPage_condition.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.tabPage_condition.Controls.Add(this.label2);
+            this.tabPage_condition.Controls.Add(this.troubleHistory1);
+            this.tabPage_condition.Controls.Add(this.groupBox2);
+            this.tabPage_condition.Controls.Add(this.groupBox1);
+            this.tabPage_condition.ImageIndex = 0;
+            this.tabPage_condition.Location = new System.Drawing.Point(4, 23);
+            this.tabPage_condition.Name = "tabPage_condition";
+            this.tabPage_condition.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage_condition.Size = new System.Drawing.Size(999, 572);
+            this.tabPage_condition.TabIndex = 0;
+            this.tabPage_condition.Text = "Condition";
             // 
             // label2
             // 
@@ -375,20 +375,20 @@ namespace service_tool
             this.paramDisplay_outer.Size = new System.Drawing.Size(478, 386);
             this.paramDisplay_outer.TabIndex = 0;
             // 
-            // tabPage2
+            // tabPage_graph
             // 
-            this.tabPage2.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.tabPage2.Controls.Add(this.graphView4);
-            this.tabPage2.Controls.Add(this.graphView3);
-            this.tabPage2.Controls.Add(this.graphView2);
-            this.tabPage2.Controls.Add(this.graphView1);
-            this.tabPage2.ImageIndex = 1;
-            this.tabPage2.Location = new System.Drawing.Point(4, 23);
-            this.tabPage2.Name = "tabPage2";
-            this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(999, 572);
-            this.tabPage2.TabIndex = 1;
-            this.tabPage2.Text = "Graph";
+            this.tabPage_graph.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.tabPage_graph.Controls.Add(this.graphView4);
+            this.tabPage_graph.Controls.Add(this.graphView3);
+            this.tabPage_graph.Controls.Add(this.graphView2);
+            this.tabPage_graph.Controls.Add(this.graphView1);
+            this.tabPage_graph.ImageIndex = 1;
+            this.tabPage_graph.Location = new System.Drawing.Point(4, 23);
+            this.tabPage_graph.Name = "tabPage_graph";
+            this.tabPage_graph.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage_graph.Size = new System.Drawing.Size(999, 572);
+            this.tabPage_graph.TabIndex = 1;
+            this.tabPage_graph.Text = "Graph";
             // 
             // graphView4
             // 
@@ -497,20 +497,20 @@ namespace service_tool
             this.graphView1.GraphZoomIn += new service_tool.GraphView.GraphZoomInHandler(this.graphView1_GraphZoomIn);
             this.graphView1.GraphMouseDoubleClick += new service_tool.GraphView.GraphMouseDoubleClickHandler(this.graphView1_GraphMouseDoubleClick);
             // 
-            // tabPage7
+            // tabPage_history
             // 
-            this.tabPage7.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.tabPage7.Controls.Add(this.button_load_history);
-            this.tabPage7.Controls.Add(this.button_marklist);
-            this.tabPage7.Controls.Add(this.button_save_history);
-            this.tabPage7.Controls.Add(this.historyRecords1);
-            this.tabPage7.ImageIndex = 7;
-            this.tabPage7.Location = new System.Drawing.Point(4, 23);
-            this.tabPage7.Name = "tabPage7";
-            this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(999, 572);
-            this.tabPage7.TabIndex = 2;
-            this.tabPage7.Text = "History";
+            this.tabPage_history.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.tabPage_history.Controls.Add(this.button_load_history);
+            this.tabPage_history.Controls.Add(this.button_marklist);
+            this.tabPage_history.Controls.Add(this.button_save_history);
+            this.tabPage_history.Controls.Add(this.historyRecords1);
+            this.tabPage_history.ImageIndex = 7;
+            this.tabPage_history.Location = new System.Drawing.Point(4, 23);
+            this.tabPage_history.Name = "tabPage_history";
+            this.tabPage_history.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage_history.Size = new System.Drawing.Size(999, 572);
+            this.tabPage_history.TabIndex = 2;
+            this.tabPage_history.Text = "History";
             // 
             // button_load_history
             // 
@@ -633,12 +633,12 @@ namespace service_tool
             this.toolStripButton_start,
             this.toolStripButton_stop,
             this.toolStripSeparator3,
-            this.toolStripButton1,
+            this.toolStripButton_multiline,
             this.toolStripButton_autoscroll,
             this.toolStripButton_sync_graph,
             this.toolStripButton_autoscale,
             this.toolStripSeparator4,
-            this.toolStripButton2});
+            this.toolStripButton_to_head});
             this.toolStrip1.Location = new System.Drawing.Point(0, 24);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(1007, 25);
@@ -671,16 +671,16 @@ namespace service_tool
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             this.toolStripSeparator3.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStripButton1
+            // toolStripButton_multiline
             // 
-            this.toolStripButton1.CheckOnClick = true;
-            this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton1.Image")));
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Black;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(23, 22);
-            this.toolStripButton1.Text = "Multi Line";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.toolStripButton_multiline.CheckOnClick = true;
+            this.toolStripButton_multiline.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton_multiline.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton_multiline.Image")));
+            this.toolStripButton_multiline.ImageTransparentColor = System.Drawing.Color.Black;
+            this.toolStripButton_multiline.Name = "toolStripButton_multiline";
+            this.toolStripButton_multiline.Size = new System.Drawing.Size(23, 22);
+            this.toolStripButton_multiline.Text = "Multi Line";
+            this.toolStripButton_multiline.Click += new System.EventHandler(this.toolStripButton_multiline_Click);
             // 
             // toolStripButton_autoscroll
             // 
@@ -719,22 +719,22 @@ namespace service_tool
             this.toolStripButton_autoscale.Name = "toolStripButton_autoscale";
             this.toolStripButton_autoscale.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton_autoscale.Text = "Auto scaling";
-            this.toolStripButton_autoscale.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.toolStripButton_autoscale.Click += new System.EventHandler(this.toolStripButton_autoscale_Click);
             // 
             // toolStripSeparator4
             // 
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             this.toolStripSeparator4.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStripButton2
+            // toolStripButton_to_head
             // 
-            this.toolStripButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton2.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton2.Image")));
-            this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Black;
-            this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripButton2.Size = new System.Drawing.Size(23, 22);
-            this.toolStripButton2.Text = "Move to Head";
-            this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click_1);
+            this.toolStripButton_to_head.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton_to_head.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton_to_head.Image")));
+            this.toolStripButton_to_head.ImageTransparentColor = System.Drawing.Color.Black;
+            this.toolStripButton_to_head.Name = "toolStripButton_to_head";
+            this.toolStripButton_to_head.Size = new System.Drawing.Size(23, 22);
+            this.toolStripButton_to_head.Text = "Move to Head";
+            this.toolStripButton_to_head.Click += new System.EventHandler(this.toolStripButton_to_head_Click);
             // 
             // saveFileDialog_hist
             // 
@@ -780,12 +780,12 @@ namespace service_tool
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.tabControl1.ResumeLayout(false);
-            this.tabPage1.ResumeLayout(false);
-            this.tabPage1.PerformLayout();
+            this.tabPage_condition.ResumeLayout(false);
+            this.tabPage_condition.PerformLayout();
             this.groupBox2.ResumeLayout(false);
             this.groupBox1.ResumeLayout(false);
-            this.tabPage2.ResumeLayout(false);
-            this.tabPage7.ResumeLayout(false);
+            this.tabPage_graph.ResumeLayout(false);
+            this.tabPage_history.ResumeLayout(false);
             this.tabPage_other.ResumeLayout(false);
             this.groupBox4.ResumeLayout(false);
             this.groupBox4.PerformLayout();
@@ -806,16 +806,16 @@ namespace service_tool
         private System.Windows.Forms.ImageList imageList_icon;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem setupToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem communicationToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem startToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem stopToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripMenuItem setupToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem setupToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem versionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem versionInfoToolStripMenuItem;
         private System.Windows.Forms.TabControl tabControl1;
-        private System.Windows.Forms.TabPage tabPage1;
-        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.TabPage tabPage_condition;
+        private System.Windows.Forms.TabPage tabPage_graph;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.GroupBox groupBox1;
         private GraphView graphView1;
@@ -837,14 +837,14 @@ namespace service_tool
         private ParamDisplay paramDisplay_outer;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripMenuItem autoScrollToolStripMenuItem;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripButton toolStripButton_multiline;
         private System.Windows.Forms.ToolStripButton toolStripButton_autoscroll;
         private System.Windows.Forms.ToolStripButton toolStripButton_sync_graph;
         private System.Windows.Forms.ToolStripButton toolStripButton_autoscale;
         private System.Windows.Forms.ToolStripMenuItem loadRecordFileToolStripMenuItem;
         private System.Windows.Forms.OpenFileDialog openFileDialog_load_file;
         private System.Windows.Forms.Button button_clear;
-        private System.Windows.Forms.TabPage tabPage7;
+        private System.Windows.Forms.TabPage tabPage_history;
         private System.Windows.Forms.Button button_save_history;
         private HistoryRecords historyRecords1;
         private System.Windows.Forms.Button button_marklist;
@@ -859,7 +859,7 @@ namespace service_tool
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.Button button_load_history;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
-        private System.Windows.Forms.ToolStripButton toolStripButton2;
+        private System.Windows.Forms.ToolStripButton toolStripButton_to_head;
         private System.Windows.Forms.ToolStripMenuItem debugToolStripMenuItem;
     }
 }

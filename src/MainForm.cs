@@ -167,7 +167,7 @@ namespace service_tool
             system_setting.SettingParam.LicenceKey = version_win.LicenceKey;
         }
 
-        private void setupToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void setupToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string[] ports = SerialPort.GetPortNames();
 
@@ -285,15 +285,15 @@ namespace service_tool
         /// <param name="e">未使用</param>
         private void multiLineToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            toolStripButton1.Checked = multiLineToolStripMenuItem.Checked;
+            toolStripButton_multiline.Checked = multiLineToolStripMenuItem.Checked;
             ChangeGraphMultiLine();
 
         }
 
         ///ツールストリップボタンクリックイベントで画面の再描画を行う
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void toolStripButton_multiline_Click(object sender, EventArgs e)
         {
-            multiLineToolStripMenuItem.Checked = toolStripButton1.Checked;
+            multiLineToolStripMenuItem.Checked = toolStripButton_multiline.Checked;
             ChangeGraphMultiLine();
         }
 
@@ -879,7 +879,7 @@ namespace service_tool
             GraphViewList.Do("Redraw");
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void toolStripButton_autoscale_Click(object sender, EventArgs e)
         {
             for (int i = 0; i < GraphViewList.CountOf(); i++)
             {
@@ -1035,7 +1035,7 @@ namespace service_tool
             }
         }
 
-        private void toolStripButton2_Click_1(object sender, EventArgs e)
+        private void toolStripButton_to_head_Click(object sender, EventArgs e)
         {
             GraphViewList.Do("ToHead");
         }
