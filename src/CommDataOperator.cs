@@ -612,7 +612,7 @@ namespace service_tool
             146,147,148,149,150,
             151,151,152,153,154,	
             155,156,157,158,159};
-        public static bool is_flag = false;
+        public static bool is_comm_data_locked = false;
         public static float ConvertTempByTable(float temp)
         {
             // Index = (t*10+700)/5, so each half degree is one step starting at -70: 25.0 gives
@@ -645,9 +645,9 @@ namespace service_tool
         {
             comm_data_buffer.Add(data);
 
-            // While is_flag is set, new records build up in the buffer and are moved across
-            // together once it clears.
-            if (is_flag == true)
+            // While is_comm_data_locked is set, new records build up in the buffer and are moved
+            // across together once it clears.
+            if (is_comm_data_locked == true)
             {
                 return;
             }

@@ -14,11 +14,11 @@ namespace service_tool
         }
 
         /// <summary>
-        /// CommDataOperator.comm_data の表示（読み込み中は is_flag で追加を待たせる）
+        /// CommDataOperator.comm_data の表示（読み込み中は is_comm_data_locked で追加を待たせる）
         /// </summary>
         public void UpdateList()
         {
-            CommDataOperator.is_flag = true;
+            CommDataOperator.is_comm_data_locked = true;
             try
             {
                 listBox_frames.BeginUpdate();
@@ -31,7 +31,7 @@ namespace service_tool
             }
             finally
             {
-                CommDataOperator.is_flag = false;
+                CommDataOperator.is_comm_data_locked = false;
             }
         }
 

@@ -50,7 +50,7 @@ namespace service_tool.Tests
                     ListBox list = (ListBox)window.Controls.Find("listBox_frames", true).Single();
                     Assert.Equal(CommDataOperator.comm_data.Count, list.Items.Count);
                     Assert.Equal("Tx: 51 0 63 141   Rx: 1 16 0 238 ", list.Items[0]);
-                    Assert.False(CommDataOperator.is_flag);
+                    Assert.False(CommDataOperator.is_comm_data_locked);
                 }
             }
         }
@@ -62,11 +62,11 @@ namespace service_tool.Tests
             ComDataPare first = new ComDataPare();
             ComDataPare second = new ComDataPare();
 
-            CommDataOperator.is_flag = true;
+            CommDataOperator.is_comm_data_locked = true;
             CommDataOperator.SetComData(first);
             Assert.Empty(CommDataOperator.comm_data);
 
-            CommDataOperator.is_flag = false;
+            CommDataOperator.is_comm_data_locked = false;
             CommDataOperator.SetComData(second);
             Assert.Equal(new[] { first, second }, CommDataOperator.comm_data);
             Assert.Empty(CommDataOperator.comm_data_buffer);
