@@ -175,7 +175,7 @@ namespace service_tool
         /// <returns>GraphScale</returns>
         public GraphScale GetAutoScaleTotal()
         {
-            GraphScale gaph_grid = new GraphScale();
+            GraphScale graph_scale = new GraphScale();
             float max = float.MinValue;
             float min = float.MaxValue;
 
@@ -197,42 +197,42 @@ namespace service_tool
                 }
             }
 
-            gaph_grid = this.GetAutoScale(false, max, min);
+            graph_scale = this.GetAutoScale(false, max, min);
 
             // A frozen scale wins over both the auto and manual modes and drives Amplitude.
             if (this.ManualScale.min != float.MinValue)
             {
                 // フリーズした時はこの値を使う
-                gaph_grid = this.ManualScale;
-                size.Amplitude = gaph_grid.scale;
+                graph_scale = this.ManualScale;
+                size.Amplitude = graph_scale.scale;
             }
             else
             {
                 if (this.IsAutoScaleing)
                 {
                     // 自動スケーリングならAmplitudeを学習に使ってもらう
-                    size.Amplitude = gaph_grid.scale;
+                    size.Amplitude = graph_scale.scale;
                 }
                 else
                 {
                     // 手動スケーリングならAmplitudeに従ってもらう
-                    gaph_grid.scale = size.Amplitude;
-                    gaph_grid.div = 10 / gaph_grid.scale;
+                    graph_scale.scale = size.Amplitude;
+                    graph_scale.div = 10 / graph_scale.scale;
 
                     // The multiply and divide cancel out, so this truncates min toward zero. The
                     // next step turns that into a floor for negatives, for example -2.3 gives -3.
-                    float round_off = (int)(min * gaph_grid.scale * 10 / (gaph_grid.scale * 10));
+                    float round_off = (int)(min * graph_scale.scale * 10 / (graph_scale.scale * 10));
                     if ((round_off < 0) && (min - round_off < 0))  // ゼロ側に数値が大きすぎた場合
                     {
                         round_off--;
                     }
-                    gaph_grid.min = round_off;
+                    graph_scale.min = round_off;
 
-                    gaph_grid.shift = this.GetAutoShift(false, gaph_grid.min * gaph_grid.scale, min);
+                    graph_scale.shift = this.GetAutoShift(false, graph_scale.min * graph_scale.scale, min);
                 }
             }
 
-            return gaph_grid;
+            return graph_scale;
         }
 
         /// <summary>
@@ -385,31 +385,31 @@ namespace service_tool
                     Font system_font = SystemSetting.GetSystemFont(7);                         // システムフォント取得
 
                     // 座標系を考慮した描画する点の数
-                    int line_height = (int)(size.GetGridBitmapWidth() / size.grid_scale_w);
+                    int point_count = (int)(size.GetGridBitmapWidth() / size.grid_scale_w);
 
                     // The visible window is the last third of the triple-width grid bitmap,
                     // measured back from TotalLocation.
-                    int cut_width = (int)((float)size.GetGridBitmapWidth() / 3);
+                    int cut_width = size.GetGridBitmapWidth() / 3;
 
                     // 本描画は時間軸が逆なので時間軸から整形しないとおかしくなる
-                    int shift_timeaxis = (int)((float)TotalLocation / size.grid_scale_w);
-                    int lave_timeaxis = (int)(cut_width / size.grid_scale_w);
+                    int shift_timeaxis = (int)(TotalLocation / size.grid_scale_w);
+                    int cut_timeaxis = (int)(cut_width / size.grid_scale_w);
 
                     // データ先頭インデックスとデータ長を保持
                     ViewAreaFirst = (int)(shift_timeaxis * size.grid_scale_w) - cut_width;
-                    shift_timeaxis -= lave_timeaxis;
+                    shift_timeaxis -= cut_timeaxis;
                     int timeaxis_line = shift_timeaxis;
-                    ViewLength = lave_timeaxis;
+                    ViewLength = cut_timeaxis;
 
                     int color_index = 0;
-                    GraphScale gaph_grid = GetAutoScaleTotal();
+                    GraphScale graph_scale = GetAutoScaleTotal();
                     // color_index counts every parameter, hidden ones included, so each line keeps
                     // the same pen as its legend row.
                     foreach (DisplayDataSet param in GetDispData(IsMultiLine, ComboIndex))
                     {
                         List<PointF> point = new List<PointF>();// ここに入れた値からラインが引かれる
                         shift_timeaxis = timeaxis_line;
-                        for (int x = 0; x < line_height; x++)
+                        for (int x = 0; x < point_count; x++)
                         {
                             // Samples before the start or past the end of the history are skipped,
                             // which leaves a gap instead of throwing.
@@ -420,24 +420,24 @@ namespace service_tool
                                 if (IsAutoScaleing == true)
                                 {
                                     y_point = param.display_param.GetCorrectedNumber(shift_timeaxis)
-                                            * gaph_grid.scale;
-                                    y_point += gaph_grid.shift;
+                                            * graph_scale.scale;
+                                    y_point += graph_scale.shift;
                                 }
                                 else
                                 {
                                     y_point = (size.Amplitude * param.display_param.GetCorrectedNumber(shift_timeaxis));
-                                    y_point += gaph_grid.shift;
+                                    y_point += graph_scale.shift;
                                 }
 
-                                point.Add(new PointF((float)(x * size.grid_scale_w), y_point));
+                                point.Add(new PointF(x * size.grid_scale_w, y_point));
 
                                 // 時間の文字列を追加
                                 if ((shift_timeaxis % (10 / (size.grid_scale_w / 10))) == 0)
                                 {
                                     line_g.DrawLine(Pens.White,
-                                        new PointF((float)(x * size.grid_scale_w), -(line_bitmap.Height / 2)),
-                                        new PointF((float)(x * size.grid_scale_w), +(line_bitmap.Height / 2)));
-                                    time_g.DrawString(param.display_param.time_history[shift_timeaxis].ToString(), system_font, Brushes.Black, new PointF((float)(x * size.grid_scale_w), 0));
+                                        new PointF(x * size.grid_scale_w, -(line_bitmap.Height / 2)),
+                                        new PointF(x * size.grid_scale_w, +(line_bitmap.Height / 2)));
+                                    time_g.DrawString(param.display_param.time_history[shift_timeaxis].ToString(), system_font, Brushes.Black, new PointF(x * size.grid_scale_w, 0));
                                 }
                             }
                             shift_timeaxis++;
@@ -468,10 +468,10 @@ namespace service_tool
                 // The result is the lines plus a 10 px time strip beneath them. GetAutoScale reads
                 // this height on the next frame.
                 this.background_bitmap = new Bitmap(line_bitmap.Width, line_bitmap.Height + time_bitmap.Height);
-                Graphics backgroub_g = Graphics.FromImage(this.background_bitmap);   // ライン描画用グラフィック領域作成
-                backgroub_g.DrawImage(line_bitmap, 0, 0);
-                backgroub_g.DrawImage(time_bitmap, 0, line_bitmap.Height);
-                backgroub_g.Dispose();
+                Graphics background_g = Graphics.FromImage(this.background_bitmap);   // ライン描画用グラフィック領域作成
+                background_g.DrawImage(line_bitmap, 0, 0);
+                background_g.DrawImage(time_bitmap, 0, line_bitmap.Height);
+                background_g.Dispose();
             }
             line_g.Dispose();
             time_g.Dispose();
