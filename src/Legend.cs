@@ -64,29 +64,29 @@ namespace service_tool
             // colours dashed, and every index after that uses the first colour dash-dotted. With
             // 21 colours, index 25 is Green dashed and index 50 is Black dash-dot.
             int color_index = 0;        // 色
-            DashStyle drowing_line = DashStyle.Solid;  // 線種
+            DashStyle line_style = DashStyle.Solid;  // 線種
             // 線の色、線種を決定する
             if (line_color.Length > index)       // 線色数内？
             {
                 color_index = index;                    // 色の添字
-                drowing_line = DashStyle.Solid;         // 実線
+                line_style = DashStyle.Solid;           // 実線
             }
             else
             {
                 color_index = index - line_color.Length;
                 if (line_color.Length > color_index)        // 線色数内？
                 {
-                    drowing_line = DashStyle.Dash;          // 波線
+                    line_style = DashStyle.Dash;            // 波線
                 }
                 else                                        // 続いて
                 {
                     color_index = 0;                        // 添字は0に戻す
-                    drowing_line = DashStyle.DashDot;       // 破線
+                    line_style = DashStyle.DashDot;         // 破線
                 }
             }
 
             // A new Pen is created on every call and the caller owns it.
-            return new Pen(line_color[color_index], 1.5f) { DashStyle = drowing_line };
+            return new Pen(line_color[color_index], 1.5f) { DashStyle = line_style };
         }
 
         /// <summary>
@@ -335,7 +335,6 @@ namespace service_tool
             // The font is disposed at the end of this method, so it must not be cached by the
             // caller.
             Font font = SystemSetting.GetSystemFont(8);                         // システムフォント取得
-            StringFormat sf = new StringFormat();
 
             // 必要なBitmapのサイズを計算する
             int width = this.GetBitmapWidth(font);
@@ -354,7 +353,7 @@ namespace service_tool
                 height = row_count * 16;
             }
             // 列数
-            int column_count = (int)(CommDataOperator.GetCommParamCount() / row_count);
+            int column_count = CommDataOperator.GetCommParamCount() / row_count;
             if ((CommDataOperator.GetCommParamCount() % row_count) > 0)
             {
                 column_count++;
@@ -413,7 +412,7 @@ namespace service_tool
             int row = 0;        // 行数
             int column = 0;     // 列数
             int color_index = 0;
-            Brush off_entire = new SolidBrush(Color.FromArgb(180, Color.Gray));     // 凡例オフの時の表記
+            Brush off_overlay = new SolidBrush(Color.FromArgb(180, Color.Gray));     // 凡例オフの時の表記
 
             // CommunicatableParamList_S is not null-checked here, unlike SelectLine.
             if (CommDataOperator.CommunicatableParamList_S.Count > 0)               // 何らかのパラメータ選定済み？
@@ -442,13 +441,13 @@ namespace service_tool
                     {
                         color = Brushes.Blue;       // ECU内はBlueで
                     }
-                    graph.DrawString(param.display_param.Caption, font, color, 35 + (column_width * column), (int)((float)row * 16) + 4);
+                    graph.DrawString(param.display_param.Caption, font, color, 35 + (column_width * column), (row * 16) + 4);
 
                     if (param.display_param.Visible == false)       // 選択解除？
                     {
                         // The translucent grey overlay marks a hidden line. The row's text stays
                         // readable beneath it.
-                        graph.FillRectangle(off_entire, 6 + (column_width * column), (row * 16) + 4, column_width - 5, 14);      // 色を塗りつぶす
+                        graph.FillRectangle(off_overlay, 6 + (column_width * column), (row * 16) + 4, column_width - 5, 14);      // 色を塗りつぶす
                     }
 
                     row++;
@@ -467,8 +466,7 @@ namespace service_tool
                 }
             }
 
-            off_entire.Dispose();
-            sf.Dispose();
+            off_overlay.Dispose();
             font.Dispose();
             graph.Dispose();
         }
