@@ -18,7 +18,6 @@ namespace service_tool
             ReleaseWait,
         };
         private ERR_CODE_STATE err_state;
-        private int temp;
 
         private uint old_code = 0xFFFF;
         private int error_number;
@@ -39,31 +38,30 @@ namespace service_tool
         /// </summary>
         public void SetErrorCode(byte code)
         {
-            ErrorCode incode = new ErrorCode();
+            ErrorCode error_code;
             int row = 0;
 
             switch (err_state)
             {
                 case ERR_CODE_STATE.DetectWait:
-                    if (ErrorCodeSettingParam.InternalPcsCode.TryGetValue(code, out incode) == true)
+                    if (ErrorCodeSettingParam.InternalPcsCode.TryGetValue(code, out error_code) == true)
                     {
                         // Rows.Add gives the new row's index; Mono's GetLastRow(None) finds no row.
                         row = dataGridView1.Rows.Add();
                         // This is the index of the newest sample, e.g. 120 samples give 119. If
                         // time_history is empty, the index is -1 and the lookup below throws.
-                        int len = CommDataOperator.CommunicatableParamList_S[0].display_param.time_history.Count - 1;
-                        dataGridView1.Rows[row].Cells[0].Value = ErrorCodeSettingParam.InternalPcsCode[code].PublicCode + " (" +code.ToString() +")";
-                        dataGridView1.Rows[row].Cells[1].Value = CommDataOperator.CommunicatableParamList_S[0].display_param.time_history[len].ToString();
+                        int detect_index = CommDataOperator.CommunicatableParamList_S[0].display_param.time_history.Count - 1;
+                        dataGridView1.Rows[row].Cells[0].Value = error_code.PublicCode + " (" +code.ToString() +")";
+                        dataGridView1.Rows[row].Cells[1].Value = CommDataOperator.CommunicatableParamList_S[0].display_param.time_history[detect_index].ToString();
                         // The row Tag holds the time_history index of detection. A double-click
                         // hands this index to RowDoubleClick.
-                        dataGridView1.Rows[row].Tag = len;
-                        temp = len;
+                        dataGridView1.Rows[row].Tag = detect_index;
 
-                        dataGridView1.Rows[row].Cells[3].Value = ErrorCodeSettingParam.InternalPcsCode[code].MessageString;
+                        dataGridView1.Rows[row].Cells[3].Value = error_code.MessageString;
                        
                         ErrorRange range = new ErrorRange();
-                        range.start = temp;
-                        range.fin = temp;
+                        range.start = detect_index;
+                        range.fin = detect_index;
                         error_range.Add(range);
 
                         err_state = ERR_CODE_STATE.ReleaseWait;
@@ -72,8 +70,8 @@ namespace service_tool
                 // The range end keeps advancing while the code repeats, so fin is the last sample
                 // index seen before the change.
                 case ERR_CODE_STATE.ReleaseWait:
-                    int len2 = CommDataOperator.CommunicatableParamList_S[0].display_param.time_history.Count - 1;
-                    error_range.Last().fin = len2;
+                    int release_index = CommDataOperator.CommunicatableParamList_S[0].display_param.time_history.Count - 1;
+                    error_range.Last().fin = release_index;
 
                     // A direct switch from one known code to another only closes the current row.
                     // The new code is opened on the next call, once it arrives as old_code, in
@@ -81,7 +79,7 @@ namespace service_tool
                     if (old_code != code)
                     {
                         row = dataGridView1.Rows.Count - 1;
-                        dataGridView1.Rows[row].Cells[2].Value = CommDataOperator.CommunicatableParamList_S[0].display_param.time_history[len2].ToString();
+                        dataGridView1.Rows[row].Cells[2].Value = CommDataOperator.CommunicatableParamList_S[0].display_param.time_history[release_index].ToString();
                         err_state = ERR_CODE_STATE.DetectWait;
                     }
                     break;
@@ -94,11 +92,10 @@ namespace service_tool
 
         public void UpdateDisplay()
         {
-            byte NUMBER;
             // Only the low byte of the last model entry's Number is used as the error code, e.g.
             // 0x0123 becomes 0x23.
-            NUMBER = (byte)(CommDataOperator.CommunicatableParamList_S.Last().display_param.Number);
-            SetErrorCode(NUMBER);
+            byte code = (byte)(CommDataOperator.CommunicatableParamList_S.Last().display_param.Number);
+            SetErrorCode(code);
         }
 
         /// <summary>
@@ -162,8 +159,8 @@ namespace service_tool
 
             if (saveFileDialog_err_hist_save.ShowDialog() == DialogResult.OK)
             {
-                Assembly assb = Assembly.GetExecutingAssembly();
-                SaveToFile(saveFileDialog_err_hist_save.FileName, assb.GetName().Version.ToString());
+                Assembly assembly = Assembly.GetExecutingAssembly();
+                SaveToFile(saveFileDialog_err_hist_save.FileName, assembly.GetName().Version.ToString());
             }
         }
 
@@ -183,9 +180,7 @@ namespace service_tool
             {
                 foreach (DataGridViewRow row in dataGridView1.Rows)
                 {
-                    string str = "";
-
-                    str = row.Cells[0].Value.ToString() + "," ;
+                    string str = row.Cells[0].Value.ToString() + "," ;
                     str += row.Cells[1].Value.ToString() + ",";
                     if (row.Cells[2].Value == null)
                     {
