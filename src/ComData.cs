@@ -79,7 +79,7 @@ namespace service_tool
       byte data = 0;
       if (RcvData != null)
       {
-        data = (byte)RcvData[2];
+        data = RcvData[2];
       }
       return data;
     }

@@ -26,12 +26,12 @@ namespace service_tool
     public const int SRDRV_CMD_V03_TWRITE = 0xcc;   // Thermistor write Command ver
  
     public string ComPort { get; set; }
-    private bool command_type;
+    private bool is_v03_command;
     private System.IO.Ports.SerialPort serial_port;
 
     public ComDriver()
     {
-      command_type = false;
+      is_v03_command = false;
       serial_port = new System.IO.Ports.SerialPort();
     }
     
@@ -161,10 +161,10 @@ namespace service_tool
       // maps the V03 codes to V02.
       if (rbuf[1] >= 0x03)
       {
-        command_type = true;
+        is_v03_command = true;
       }else
       {
-        command_type = false;
+        is_v03_command = false;
       }
     }
 
@@ -230,7 +230,7 @@ namespace service_tool
         throw new Exception("Communication Error (CS illegal)");
       }
       // Every valid reply starts with the V02 read code (1), whatever command was sent.
-      if (rbuf[0] != (byte)SRDRV_CMD_V02_READ)
+      if (rbuf[0] != SRDRV_CMD_V02_READ)
       {
         throw new Exception("Communication Error (Error response)");
       }
@@ -278,31 +278,31 @@ namespace service_tool
     private byte Convert_Command(byte command)
     {
       byte ret_command = command;
-      if (command_type == false)
+      if (is_v03_command == false)
       {
-        if (command == (byte)SRDRV_CMD_V03_READ)
+        if (command == SRDRV_CMD_V03_READ)
         {
-          ret_command = (byte)SRDRV_CMD_V02_READ;
+          ret_command = SRDRV_CMD_V02_READ;
         }
-        else if (command == (byte)SRDRV_CMD_V03_WRITE)
+        else if (command == SRDRV_CMD_V03_WRITE)
         {
-          ret_command = (byte)SRDRV_CMD_V02_WRITE;
+          ret_command = SRDRV_CMD_V02_WRITE;
         }
-        else if (command == (byte)SRDRV_CMD_V03_EREAD)
+        else if (command == SRDRV_CMD_V03_EREAD)
         {
-          ret_command = (byte)SRDRV_CMD_V02_EREAD;
+          ret_command = SRDRV_CMD_V02_EREAD;
         }
-        else if (command == (byte)SRDRV_CMD_V03_EWRITE)
+        else if (command == SRDRV_CMD_V03_EWRITE)
         {
-          ret_command = (byte)SRDRV_CMD_V02_EWRITE;
+          ret_command = SRDRV_CMD_V02_EWRITE;
         }
-        else if (command == (byte)SRDRV_CMD_V03_TREAD)
+        else if (command == SRDRV_CMD_V03_TREAD)
         {
-          ret_command = (byte)SRDRV_CMD_V02_TREAD;
+          ret_command = SRDRV_CMD_V02_TREAD;
         }
-        else if (command == (byte)SRDRV_CMD_V03_TWRITE)
+        else if (command == SRDRV_CMD_V03_TWRITE)
         {
-          ret_command = (byte)SRDRV_CMD_V02_TWRITE;
+          ret_command = SRDRV_CMD_V02_TWRITE;
         }
       }
       return ret_command;

@@ -60,7 +60,7 @@ namespace service_tool
             ComData send_data = new ComData();
             // Each call polls one table, chosen by send_count, so a full cycle takes
             // CommunicationModel.Count calls.
-            send_data.SetSendData((byte)ComDriver.SRDRV_CMD_V03_TREAD, CommSetting.CommunicationModel[send_count].TableNumber);
+            send_data.SetSendData(ComDriver.SRDRV_CMD_V03_TREAD, CommSetting.CommunicationModel[send_count].TableNumber);
 
             try
             {
