@@ -324,8 +324,6 @@ namespace service_tool
                 graphView3.Visible = true;
                 graphView4.Visible = true;
             }
-            float location = GraphViewList.Views(0).NowLocation;
-
             GraphViewList.Do("ChangeGraphType");
 
             GraphViewList.Do("UpdateView");
@@ -370,7 +368,7 @@ namespace service_tool
         /// <param name="e">未使用</param>
         private void startToolStripMenuItem_Click(object sender, EventArgs e)
         {
-			//'通信スレッド
+            // 通信スレッド
 
             CommunicationControl(START);
         }
@@ -385,7 +383,7 @@ namespace service_tool
         /// </remarks>
         private void backgroundWorker_com_control_DoWork(object sender, DoWorkEventArgs e)
         {
-			//'通信
+            // 通信
             try
             {
                 communication.Start(system_setting.SettingParam.ComPortName);
@@ -420,7 +418,7 @@ namespace service_tool
                             break;
 
                         default:
-							//'処理なし
+                            // 処理なし
                             break;
                     }
                 }
@@ -457,7 +455,7 @@ namespace service_tool
         /// <param name="e">未使用</param>
         private void stopToolStripMenuItem_Click(object sender, EventArgs e)
         {
-			//'通信スレッドのstop
+            // 通信スレッドのstop
             CommunicationControl(STOP);
             // The menu path disables the toolbar Stop button here. CommunicationControl re-enables
             // Start only.
@@ -595,7 +593,7 @@ namespace service_tool
                             SetErrorMessage("Caution: Do not find model data. Indicative data may be inaccurate.");
                         }
 
-						//' === 通信開始処理 ==
+                        // === 通信開始処理 ==
                         ComActIntInterval();
                         troubleHistory1.EnabledButton();
 
