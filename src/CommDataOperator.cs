@@ -47,7 +47,7 @@ namespace service_tool
         public static List<DisplayDataSet> CommunicatableParamList_S { get; set; }
 
         /// <summary>
-        /// 外気市気/冷媒系を取得
+        /// 室外機／室内機のパラメータを取得
         /// </summary>
         /// <param name="is_outer">外気側なら真</param>
         /// <returns></returns>
@@ -443,15 +443,12 @@ namespace service_tool
 
             }
 
+            #region プログレスバー表示
             if (Progress != null)
             {
-                #region プログレスバー表示
-                if (Progress != null)
-                {
-                    Progress(max_num, max_num, ref is_cancel);
-                }
-                #endregion
+                Progress(max_num, max_num, ref is_cancel);
             }
+            #endregion
 
 
             // A file with no [INDEX] entries keeps the current parameter list.

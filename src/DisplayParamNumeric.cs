@@ -412,7 +412,7 @@ namespace service_tool
                 if (Unit.type == UnitType.Pressure)
                 {
                     // Multiplying by 0.145 turns kPa into psi: 100 becomes 14.5.
-                    correct_number *= (float)0.145;
+                    correct_number *= 0.145f;
                 }
                 else if (Unit.type == UnitType.Temperature)
                 {
