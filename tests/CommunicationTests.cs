@@ -31,7 +31,7 @@ namespace service_tool.Tests
         }
 
         /// <summary>
-        /// The communication job: the model name is read, one polling cycle decodes every value,
+        /// Communication: the model name is read, one polling cycle decodes every value,
         /// and the Condition tab's list shows them in the units chosen in Setup.
         /// </summary>
         [Fact]

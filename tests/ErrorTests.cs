@@ -32,7 +32,7 @@ namespace service_tool.Tests
         }
 
         /// <summary>
-        /// The error job: a sampled error code makes a row with its detect and release times and
+        /// Error: a sampled error code makes a row with its detect and release times and
         /// one error range.
         /// </summary>
         [Fact]
@@ -79,7 +79,7 @@ namespace service_tool.Tests
         }
 
         /// <summary>
-        /// The EEPROM history job: the codes in the unit's EEPROM are read and listed with their
+        /// EEPROM history: the codes in the unit's EEPROM are read and listed with their
         /// public codes and messages.
         /// </summary>
         [Fact]

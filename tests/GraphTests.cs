@@ -40,7 +40,7 @@ namespace service_tool.Tests
         }
 
         /// <summary>
-        /// The graph job: each of the form's views draws the series of its own parameter.
+        /// Graph: each of the form's views draws the series of its own parameter.
         /// </summary>
         [Fact]
         public void TheFormsViewsDrawTheRecordedSeries()

@@ -17,7 +17,7 @@ namespace service_tool.Tests
         }
 
         /// <summary>
-        /// The save and load job: a recording saved as MainForm does loads back into the same
+        /// Save and load: a recording saved as MainForm does loads back into the same
         /// parameters, values, times and memo, and the History table lists every sample in the units
         /// chosen before the load.
         /// </summary>

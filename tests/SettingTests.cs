@@ -10,7 +10,7 @@ namespace service_tool.Tests
     public class SettingTests
     {
         /// <summary>
-        /// The start job: MainForm loads the shipped settings as the program does at start.
+        /// Start: MainForm loads the shipped settings as the program does at start.
         /// </summary>
         [Fact]
         public void MainFormLoadsTheShippedSettings()

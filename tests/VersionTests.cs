@@ -27,7 +27,7 @@ namespace service_tool.Tests
         }
 
         /// <summary>
-        /// The frame list job: the frames of a communication run reach comm_data and the debug
+        /// Frame list: the frames of a communication run reach comm_data and the debug
         /// window lists them.
         /// </summary>
         [Fact]
