@@ -158,8 +158,8 @@ namespace service_tool
 
             //get last
             int file_length = oBytes.Length;
-            byte dmy_checksum = oBytes[file_length - 1];
-            dmy_checksum = (byte)(dmy_checksum ^ random_code[body_bytes.Length % 100]);
+            byte stored_checksum = oBytes[file_length - 1];
+            stored_checksum = (byte)(stored_checksum ^ random_code[body_bytes.Length % 100]);
 
             //check sum
             int sum = 0;
@@ -167,7 +167,7 @@ namespace service_tool
             {
                 sum += body_bytes[i];
             }
-            if ((byte)sum != dmy_checksum)
+            if ((byte)sum != stored_checksum)
             {
                 throw new CheckSumDisagreementException("Checksum disagreement.");
             }
